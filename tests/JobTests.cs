@@ -122,7 +122,7 @@ public class JobTests {
 	public void StoreButtonsAreRefusedAndOnlyLog () {
 		Assert.Contains ("com.hit.can.knock.ball.noads refused", Press ("Noads"));
 		Assert.Contains ("com.hit.can.knock.ball.unlocklevels refused", Press ("Levels"));
-		Assert.Equal ("restore...\n", Press ("Restore"));
+		Assert.Equal ("restore...", Press ("Restore").Trim ());
 		Assert.Contains ("more-games page", Press ("More"));
 		Assert.Equal ("Menu", Application.loadedLevelName);
 

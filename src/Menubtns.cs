@@ -42,7 +42,6 @@ public class Menubtns : MonoBehaviour {
 	{
 		GameConfigs.mee.ShowAd ();
 		// CurrentLevel is not changed here, so Retry replays the last chosen level.
-		int current = PlayerPrefs.GetInt ("CurrentLevel");
 		Loading.levelName = "MainLevel";
 		Application.LoadLevel("Loading");
 	}
